@@ -92,18 +92,20 @@ namespace BanQF
         {
             try
             {
-                FaceForm ff = new FaceForm();
-                // The picker is owned by the form hosting this control and is shown modally; its
-                // code is inserted only when it closes with OK.
-                ff.Owner = this.FindForm();
-                ff.ShowDialog();
-                if (ff.DialogResult == DialogResult.OK)
+                using (FaceForm ff = new FaceForm())
                 {
-                    string strCode = ff.FaceMessage;
-                    int SelectionStart = txtBox.SelectionStart;
-                    txtBox.Text = txtBox.Text.Insert(SelectionStart, strCode);
-                    txtBox.SelectionStart = SelectionStart + strCode.Length;
-                    txtBox.Focus();
+                    // The picker is owned by the form hosting this control and is shown modally; its
+                    // code is inserted only when it closes with OK.
+                    ff.Owner = this.FindForm();
+                    ff.ShowDialog();
+                    if (ff.DialogResult == DialogResult.OK)
+                    {
+                        string strCode = ff.FaceMessage;
+                        int SelectionStart = txtBox.SelectionStart;
+                        txtBox.Text = txtBox.Text.Insert(SelectionStart, strCode);
+                        txtBox.SelectionStart = SelectionStart + strCode.Length;
+                        txtBox.Focus();
+                    }
                 }
             }
             catch { }

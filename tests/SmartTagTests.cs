@@ -31,6 +31,16 @@ namespace BanQF
 
             Assert.StartsWith("[", messages[0]);
             Assert.NotEqual(messages[0], messages[1]);
+
+            var control = new BaseUserControl { txtBox = new TextBox() };
+            FaceForm shown = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { shown = Application.OpenForms.OfType<FaceForm>().FirstOrDefault(); shown?.btnSmile.PerformClick(); };
+            timer.Start();
+            control.FaceToolStripMenuItem_Click(null, null);
+            timer.Stop();
+            Assert.Equal(messages[0], control.txtBox.Text);
+            Assert.True(shown.IsDisposed);
         }
 
         [Fact]
