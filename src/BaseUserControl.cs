@@ -47,11 +47,10 @@ namespace BanQF
             if (openMoreFileDialog.ShowDialog() == DialogResult.OK)
             {
                 var file = openMoreFileDialog.FileNames;
-                foreach (string item in UserInfo.Res.CreateMoreResource(file, enumRes.RFile))
+                foreach (string strCode in UserInfo.Res.CreateMoreResource(file, enumRes.RFile))
                 {
                     try
                     {
-                        string strCode = item;
                         int SelectionStart = txtBox.SelectionStart;
                         txtBox.Text = txtBox.Text.Insert(SelectionStart, strCode);
                         // The caret is set after Text is replaced, because assigning Text resets
@@ -75,9 +74,8 @@ namespace BanQF
                 // remaining images, unlike the text-file handler.
                 try
                 {
-                    foreach (string item in UserInfo.Res.CreateMoreResource(file, enumRes.Picture))
+                    foreach (string strCode in UserInfo.Res.CreateMoreResource(file, enumRes.Picture))
                     {
-                        string strCode = item;
                         int SelectionStart = txtBox.SelectionStart;
                         txtBox.Text = txtBox.Text.Insert(SelectionStart, strCode);
                         txtBox.SelectionStart = SelectionStart + strCode.Length;
@@ -124,11 +122,10 @@ namespace BanQF
                 var file = openMoreFileDialog.FileNames;
                 // Uses the same dialog and filter as text files, but the codes are built as
                 // UnlineFile.
-                foreach (string item in UserInfo.Res.CreateMoreResource(file, enumRes.UnlineFile))
+                foreach (string strCode in UserInfo.Res.CreateMoreResource(file, enumRes.UnlineFile))
                 {
                     try
                     {
-                        string strCode = item;
                         int SelectionStart = txtBox.SelectionStart;
                         txtBox.Text = txtBox.Text.Insert(SelectionStart, strCode);
                         txtBox.SelectionStart = SelectionStart + strCode.Length;
